@@ -133,8 +133,7 @@ public class Adunion4Unity
     //Banner在手机底部
     public void ShowBanner_Bottom()
     {
-        // 7 is BOTTOM_CENTER.
-        ShowBanner(7);
+        ShowBanner((int)BannerPosition.BOTTOM_CENTER);
     }
 
 }
